@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class MoreGames : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Ignored while AppController.isDialogue or EscapeScript.isRatus is set. Logs the touch,
+		// then opens the publisher search in the Play Store via the market scheme.
+		if(!AppController.isDialogue && !EscapeScript.isRatus && Utility.isClicked_2D(collider2D)){
+			Utility.SoundPollInitCall();
+			GoogleAnalytics.GAActivity.Call("generateGAEvent","UX","touch","MoreGames",null);
+			Application.OpenURL("market://search?q=pub:" + "GARVAVEX+Studio");
+		}
+	}
+}
