@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class EscapeScript : MonoBehaviour {
+
+	/// <summary>
+	/// Set while the back-key dialog is open. QuitDialogCancel clears it.
+	/// </summary>
+	public static bool isRatus = false;
+	public GameObject dialog;
+
+	// Update is called once per frame
+	void Update () {
+		// The back key opens the dialog, unless a dialog is already open.
+		if(Input.GetKeyDown(KeyCode.Escape) && !isRatus && !AppController.isDialogue)
+		{
+			dialog.SetActive(true);
+			isRatus = true;
+		}
+	}
+}

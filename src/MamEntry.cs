@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class MamEntry : MonoBehaviour {
+
+	/// <summary>
+	/// Once set, the tasks ignore input.
+	/// </summary>
+	public static bool isGameOver = false;
+}
