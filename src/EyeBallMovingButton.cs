@@ -19,7 +19,7 @@ public class EyeBallMovingButton : MonoBehaviour {
 	private static int[] orderFromUser = new int[4];
 	private static bool isOrderCorrect = false, isTaskComplete = false;
 	private static int clicks = 0;
-	private static float startTime = 0.0f;
+	private float startTime = 0.0f;
 	
 	/// <summary>
 	/// Each button's enable resets the shared state, and every reset gives the same result.
@@ -50,8 +50,7 @@ public class EyeBallMovingButton : MonoBehaviour {
 	void Update () 
 	{
 		
-		// startTime is static, so every enabled button adds deltaTime each frame. With four
-		// buttons it grows four times per frame.
+		// Each button counts the three seconds on its own.
 		if(isTaskComplete)
 		{
 			TaskLoading.isThisTaskComplete[taskNo] = true;

@@ -22,7 +22,7 @@ public class LacesButtons : MonoBehaviour {
 	static bool isOrderCorrect = false;
 	static bool isTaskComplete =  false;
 	static int clicks = 0;
-	static float startTime = 0f;
+	float startTime = 0f;
 	private Animator ButtonParentAnim;
 
 	/// <summary>

@@ -13,7 +13,7 @@ public class NumberDialing : MonoBehaviour {
 	/// </summary>
 	static int numberToPrint = 0;
 	static bool isTaskComplete = false;
-	static float startTime;
+	float startTime;
 
 	public int[] OrderOfDialedNumber;
 	public GameObject [] dialedNumbers;
