@@ -96,13 +96,15 @@ public abstract class Scene
 		Host.Frame((int)(seconds * 30f) + 1);
 	}
 
-	/// <summary>The task's slot is set, its taskComplete object shows, and after about three seconds its parent goes.</summary>
+	/// <summary>A frame on, the task's slot is set, its taskComplete object shows, and after about three seconds its parent goes.</summary>
 	protected void AssertCloses(int taskNo, GameObject taskComplete)
 	{
+		Host.Frame();
 		Assert.True(TaskLoading.isThisTaskComplete[taskNo]);
 		Assert.True(taskComplete.activeSelf);
+		Wait(2.8f);
 		Assert.True(root);
-		Wait(3.1f);
+		Wait(0.4f);
 		Assert.False(root);
 		Assert.False(AppController.isTaskOpen);
 	}
