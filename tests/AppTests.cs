@@ -1,4 +1,3 @@
-using System;
 using ChartboostSDK;
 using UnityEngine;
 using Xunit;
@@ -121,16 +120,14 @@ public class AppTests : Scene
 	public void MenuAnimationShowsItsObjectsInTurn()
 	{
 		MainMenuAnimController anim = Obj<MainMenuAnimController>();
-		anim.animatedObject = new GameObject[5];
-		for (int i = 0; i < 5; i++) (anim.animatedObject[i] = Obj()).SetActive(false);
+		anim.animatedObject = Objs(5);
 		Run();
-		Func<bool[]> shown = () => Array.ConvertAll(anim.animatedObject, o => o.activeSelf);
 		Wait(1.9f);
-		Assert.Equal(new[] { false, false, false, false, false }, shown());
+		Assert.Empty(Shown(anim.animatedObject));
 		Wait(3.6f);
-		Assert.Equal(new[] { true, true, true, false, false }, shown());
+		Assert.Equal(new[] { 0, 1, 2 }, Shown(anim.animatedObject));
 		Wait(3.5f);
-		Assert.Equal(new[] { true, true, true, true, true }, shown());
+		Assert.Equal(new[] { 0, 1, 2, 3, 4 }, Shown(anim.animatedObject));
 	}
 
 	[Fact]

@@ -68,6 +68,20 @@ public abstract class Scene
 		return Obj(x, y, parent, name).AddComponent<T>();
 	}
 
+	/// <summary>Objects under the root, the first of them active.</summary>
+	protected GameObject[] Objs(int count, int active = 0)
+	{
+		GameObject[] objects = new GameObject[count];
+		for (int i = 0; i < count; i++) (objects[i] = Obj()).SetActive(i < active);
+		return objects;
+	}
+
+	/// <summary>The indices of the active objects.</summary>
+	protected static int[] Shown(GameObject[] objects)
+	{
+		return Enumerable.Range(0, objects.Length).Where(i => objects[i].activeSelf).ToArray();
+	}
+
 	/// <summary>Runs one frame with touch 0 at this world point.</summary>
 	protected static void Touch(TouchPhase phase, float x, float y)
 	{
@@ -75,19 +89,23 @@ public abstract class Scene
 		Host.Frame();
 	}
 
+	protected static void Touch(TouchPhase phase, GameObject at)
+	{
+		Touch(phase, at.transform.position.x, at.transform.position.y);
+	}
+
 	protected static void Tap(GameObject o)
 	{
-		Touch(TouchPhase.Began, o.transform.position.x, o.transform.position.y);
-		Touch(TouchPhase.Ended, o.transform.position.x, o.transform.position.y);
+		Touch(TouchPhase.Began, o);
+		Touch(TouchPhase.Ended, o);
 	}
 
 	/// <summary>A touch that begins on the first object, moves over the others, and ends on the last.</summary>
 	protected static void Drag(params GameObject[] path)
 	{
-		for (int i = 0; i < path.Length; i++)
-			Touch(i == 0 ? TouchPhase.Began : TouchPhase.Moved, path[i].transform.position.x, path[i].transform.position.y);
-		Vector3 end = path[path.Length - 1].transform.position;
-		Touch(TouchPhase.Ended, end.x, end.y);
+		Touch(TouchPhase.Began, path[0]);
+		foreach (GameObject o in path.Skip(1)) Touch(TouchPhase.Moved, o);
+		Touch(TouchPhase.Ended, path[path.Length - 1]);
 	}
 
 	/// <summary>Runs frames for this many seconds.</summary>

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using Xunit;
 
@@ -150,8 +149,7 @@ public class TapTaskTests : Scene
 			Kid1 kid = kids[i] = Obj<Kid1>(i * 3f - 3f, 0f);
 			kid.taskNo = 8;
 			kid.kidNo = i;
-			kid.bubble = new GameObject[5];
-			for (int b = 0; b < 5; b++) (kid.bubble[b] = Obj()).SetActive(b == 0);
+			kid.bubble = Objs(5, 1);
 			kid.taskComplete = done;
 			kid.parent = root;
 			kid.hand = Obj();
@@ -160,7 +158,7 @@ public class TapTaskTests : Scene
 		for (int tap = 1; tap <= 4; tap++)
 		{
 			Tap(kids[0].gameObject);
-			Assert.Equal(tap, Array.FindIndex(kids[0].bubble, b => b.activeSelf));
+			Assert.Equal(new[] { tap }, Shown(kids[0].bubble));
 		}
 		Assert.False(kids[0].collider2D.enabled || TaskLoading.isThisTaskComplete[8]);
 		for (int tap = 0; tap < 4; tap++)
@@ -203,8 +201,7 @@ public class TapTaskTests : Scene
 	{
 		int[] number = { 9, 8, 7, 6, 5, 4, 3, 2 };
 		GameObject done = Obj();
-		GameObject[] digits = new GameObject[8];
-		for (int i = 0; i < 8; i++) (digits[i] = Obj()).SetActive(false);
+		GameObject[] digits = Objs(8);
 		NumberDialing[] keys = new NumberDialing[10];
 		for (int i = 0; i < 10; i++)
 		{
@@ -220,7 +217,7 @@ public class TapTaskTests : Scene
 		for (int i = 0; i < 8; i++)
 		{
 			Tap(keys[0].gameObject);
-			Assert.Equal(i, Array.FindLastIndex(digits, d => d.activeSelf) + 1);
+			Assert.Equal(i, Shown(digits).Length);
 			Tap(keys[number[i]].gameObject);
 		}
 		AssertCloses(10, done);
