@@ -88,9 +88,10 @@ GameObject Part(string name, GameObject parent, float x = 0f, float y = 0f, floa
 
 void Tap(GameObject o)
 {
-	Host.Touch(TouchPhase.Began, Camera.main.WorldToScreenPoint(o.transform.position));
+	Vector3 at = Camera.main.WorldToScreenPoint(o.transform.position);
+	Host.Touch(TouchPhase.Began, at);
 	Host.Frame();
-	Host.Touch(TouchPhase.Ended, Camera.main.WorldToScreenPoint(o.transform.position));
+	Host.Touch(TouchPhase.Ended, at);
 	Host.Frame();
 }
 
