@@ -4,7 +4,7 @@ public class SoundInit : MonoBehaviour {
 
 	public static bool AudioBegin = false;
 	public AudioClip SoundClip;
-	[HideInInspector] public AudioSource SoundSource;
+	[HideInInspector] public static AudioSource SoundSource;
 
 	/// <summary>
 	/// The first instance with music on survives scene loads and loops the clip. AudioBegin stops
@@ -26,6 +26,7 @@ public class SoundInit : MonoBehaviour {
 
 		else if(!AppController.IsMusick && AudioBegin)
 		{
+			Destroy(SoundSource.gameObject);
 			DontDestroyOnLoad(gameObject);
 			SoundSource = gameObject.AddComponent<AudioSource>();
 			SoundSource.loop = true;

@@ -33,24 +33,35 @@ public class AppTests : Scene
 		Music music = Obj<Music>(0f, 0f);
 		music.Off = new Sprite();
 		GameObject loop = new GameObject("GamePlayM");
-		loop.SetActive(false);
-		SoundInit first = loop.AddComponent<SoundInit>();
-		loop.SetActive(true);
+		loop.AddComponent<SoundInit>();
 		Run();
-		Assert.True(music.audio.isPlaying && first.SoundSource.loop && first.SoundSource.isPlaying);
+		AudioSource source = SoundInit.SoundSource;
+		Assert.True(music.audio.isPlaying && source.loop && source.isPlaying);
+		Application.LoadLevel(1);
+		Host.Frame();
+		NewScene();
+		new GameObject("GamePlayM").AddComponent<SoundInit>();
+		music = Obj<Music>(0f, 0f);
+		music.Off = new Sprite();
+		Run();
+		Assert.True(loop && source.isPlaying);
+		Assert.Same(source, SoundInit.SoundSource);
 		Tap(music.gameObject);
 		Assert.False(AppController.IsMusick || music.audio.isPlaying);
 		Assert.Same(music.Off, music.GetComponent<SpriteRenderer>().sprite);
-		AppController.IsMusick = true;
 		Application.LoadLevel(1);
 		Host.Frame();
-		Assert.True(loop && first.SoundSource.isPlaying);
 		NewScene();
-		SoundInit second = Obj<SoundInit>();
+		GameObject silent = new GameObject("GamePlayM");
+		silent.AddComponent<SoundInit>();
+		Run();
+		Assert.False(loop || SoundInit.SoundSource.isPlaying);
+		Application.LoadLevel(1);
+		Host.Frame();
+		NewScene();
 		Obj<Audio>();
 		Run();
-		Assert.Null(second.SoundSource);
-		Assert.False(loop || SoundInit.AudioBegin);
+		Assert.False(silent || SoundInit.AudioBegin);
 	}
 
 	[Fact]
