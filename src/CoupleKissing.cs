@@ -62,9 +62,8 @@ public class CoupleKissing : MonoBehaviour
 
 				coupleAnimator.SetBool("kissingOn",true);
 				
-				// Subtracts Time.fixedDeltaTime once per rendered frame, so the countdown's real
-				// duration depends on frame rate.
-				kissingTime -= Time.fixedDeltaTime;
+				// Counts down the real time of each rendered frame.
+				kissingTime -= Time.deltaTime;
 				int seconds = (int) kissingTime;
 				secondss =  seconds.ToString();
 				// Pads to two digits, for example 7 → "07".

@@ -69,8 +69,8 @@ public class TapTaskTests : Scene
 		Run();
 		Touch(TouchPhase.Began, 0f, 0f);
 		Assert.Equal(("09", new Rect(640f, 100f, 0f, 0f), 50), Assert.Single(Host.labels));
-		for (int i = 0; i < 100; i++) Touch(TouchPhase.Stationary, 0f, 0f);
-		Assert.Equal("07", Host.labels[0].text);
+		for (int i = 0; i < 90; i++) Touch(TouchPhase.Stationary, 0f, 0f);
+		Assert.Equal("06", Host.labels[0].text);
 		Touch(TouchPhase.Ended, 0f, 0f);
 		Host.Frame();
 		Assert.Empty(Host.labels);
@@ -79,7 +79,7 @@ public class TapTaskTests : Scene
 		Assert.Equal("09", Host.labels[0].text);
 		int held = 0;
 		for (; held < 500 && !kiss.taskComplete.activeSelf; held++) Touch(TouchPhase.Stationary, 0f, 0f);
-		Assert.InRange(held, 448, 451);
+		Assert.InRange(held, 269, 271);
 		AssertCloses(4, kiss.taskComplete);
 	}
 
