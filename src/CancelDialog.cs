@@ -11,7 +11,7 @@ public class CancelDialog : MonoBehaviour {
 	void Update () {
 		if(Utility.isClickedUp_2D(collider2D) && !AppController.isDialogue)
 		{
-			EscapeScript.isRatus = false;
+			EscapeScript.isQuitDialog = false;
 			// This runs before Application.Quit, which does nothing when run inside the editor.
 			Utility.SoundPollInitCall();
 			Application.Quit();

@@ -5,16 +5,16 @@ public class EscapeScript : MonoBehaviour {
 	/// <summary>
 	/// Set while the back-key dialog is open. QuitDialogCancel clears it.
 	/// </summary>
-	public static bool isRatus = false;
+	public static bool isQuitDialog = false;
 	public GameObject dialog;
 
 	// Update is called once per frame
 	void Update () {
 		// The back key opens the dialog, unless a dialog is already open.
-		if(Input.GetKeyDown(KeyCode.Escape) && !isRatus && !AppController.isDialogue)
+		if(Input.GetKeyDown(KeyCode.Escape) && !isQuitDialog && !AppController.isDialogue)
 		{
 			dialog.SetActive(true);
-			isRatus = true;
+			isQuitDialog = true;
 		}
 	}
 }

@@ -9,9 +9,9 @@ public class MoreGames : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Ignored while AppController.isDialogue or EscapeScript.isRatus is set. Logs the touch,
+		// Ignored while AppController.isDialogue or EscapeScript.isQuitDialog is set. Logs the touch,
 		// then opens the publisher search in the Play Store via the market scheme.
-		if(!AppController.isDialogue && !EscapeScript.isRatus && Utility.isClicked_2D(collider2D)){
+		if(!AppController.isDialogue && !EscapeScript.isQuitDialog && Utility.isClicked_2D(collider2D)){
 			Utility.SoundPollInitCall();
 			GoogleAnalytics.GAActivity.Call("generateGAEvent","UX","touch","MoreGames",null);
 			Application.OpenURL("market://search?q=pub:" + "GARVAVEX+Studio");

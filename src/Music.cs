@@ -29,8 +29,8 @@ public class Music : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Clicks are ignored while a dialogue or isRatus is active.
-		if( !AppController.isDialogue && !EscapeScript.isRatus && !AppController.isDialogue)
+		// Clicks are ignored while a dialogue or the quit dialog is open.
+		if( !AppController.isDialogue && !EscapeScript.isQuitDialog && !AppController.isDialogue)
 		if (Utility.isClicked_2D(GetComponent<Collider2D>())) 
 		{		
 			// Each press flips the flag, the sprite and playback together, then makes the click

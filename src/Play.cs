@@ -12,7 +12,7 @@ public class Play : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if(Utility.isClickedUp_2D(collider2D) && !EscapeScript.isRatus && !AppController.isDialogue)
+		if(Utility.isClickedUp_2D(collider2D) && !EscapeScript.isQuitDialog && !AppController.isDialogue)
 		{
 			Utility.SoundPollInitCall();
 			

@@ -12,8 +12,8 @@ public class QuitDialogCancel : MonoBehaviour {
 
 		if(Utility.isClickedUp_2D(collider2D)  && !AppController.isDialogue)
 		{
-			// Clearing isRatus lets Play, Music and the sound toggle respond again.
-			EscapeScript.isRatus = false;
+			// Clearing isQuitDialog lets Play, Music and the sound toggle respond again.
+			EscapeScript.isQuitDialog = false;
 			Utility.SoundPollInitCall();
 			parent.SetActive(false);
 		}

@@ -114,9 +114,9 @@ public class AppTests : Scene
 		Run();
 		Host.Key(KeyCode.Escape);
 		Host.Frame();
-		Assert.True(dialog.activeSelf && EscapeScript.isRatus);
+		Assert.True(dialog.activeSelf && EscapeScript.isQuitDialog);
 		Tap(cancel.gameObject);
-		Assert.False(dialog.activeSelf || EscapeScript.isRatus || Host.quit);
+		Assert.False(dialog.activeSelf || EscapeScript.isQuitDialog || Host.quit);
 		Host.Key(KeyCode.Escape);
 		Host.Frame();
 		Tap(quit);
@@ -124,7 +124,7 @@ public class AppTests : Scene
 		Host.quit = false;
 		Tap(cancelQuit);
 		Assert.True(Host.quit);
-		Assert.False(EscapeScript.isRatus);
+		Assert.False(EscapeScript.isQuitDialog);
 	}
 
 	[Fact]
@@ -210,12 +210,12 @@ public class AppTests : Scene
 		play.nextScene = 2;
 		GameObject[] buttons = { Obj<Music>(2f, 0f).gameObject, Obj<SoundHandler>(-2f, 0f).gameObject, Obj<MoreGames>(4f, 0f).gameObject, play.gameObject };
 		Run();
-		EscapeScript.isRatus = true;
+		EscapeScript.isQuitDialog = true;
 		foreach (GameObject button in buttons) Tap(button);
 		Assert.True(AppController.IsMusick && AppController.isSound);
 		Assert.False(click.isPlaying);
 		Assert.Empty(Host.urls);
-		EscapeScript.isRatus = false;
+		EscapeScript.isQuitDialog = false;
 		AppController.isDialogue = true;
 		Tap(play.gameObject);
 		Assert.Equal(0, Application.loadedLevel);
