@@ -26,9 +26,8 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 	
 	private void RequestBanner()
 	{
-		string adUnitId = _adUnitIdBaner;
 		// Standard-size banner anchored to the bottom of the screen. Its events are only logged.
-		bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
+		bannerView = new BannerView(_adUnitIdBaner, AdSize.Banner, AdPosition.Bottom);
 		bannerView.AdLoaded += HandleAdLoaded;
 		bannerView.AdFailedToLoad += HandleAdFailedToLoad;
 		bannerView.AdOpened += HandleAdOpened;
@@ -44,10 +43,8 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 	private void RequestInterstitial()
 	{
 		
-		string adUnitId = _adUnitIdInterstitial;
-		
 		// Create an interstitial.
-		interstitial = new InterstitialAd(adUnitId);
+		interstitial = new InterstitialAd(_adUnitIdInterstitial);
 		
 		// Register for ad events.
 		interstitial.AdLoaded += HandleInterstitialLoaded;
