@@ -2,7 +2,7 @@ using ChartboostSDK;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 11: the app around the tasks.</summary>
+/// <summary>The app around the tasks: splash, menu, quit dialog, music, sound, ads and analytics.</summary>
 public class AppTests : Scene
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 13, 15, 18, 22, 23, 24, 26, 27, 28, 30 and 32: the drag and paint tasks.</summary>
+/// <summary>The drag and paint tasks.</summary>
 public class DragTaskTests : Scene
 {
 	public DragTaskTests()

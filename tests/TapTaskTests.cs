@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 12, 14, 16, 17, 19, 20, 21, 25, 29 and 31: the tap and sequence tasks.</summary>
+/// <summary>The tap and sequence tasks.</summary>
 public class TapTaskTests : Scene
 {
 	public TapTaskTests()
